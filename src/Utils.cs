@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace NetLibrary
 {
-    [System.Runtime.InteropServices.Guid("EB2B8F4B-4F06-4A57-A63C-8D2A2A11A1AA")]
+    [Guid("EB2B8F4B-4F06-4A57-A63C-8D2A2A11A1AA")]
     public class Utils
     {
 
