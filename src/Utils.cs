@@ -15,8 +15,6 @@ namespace NetLibrary
 
             string fileName = AppDomain.CurrentDomain.GetData("value").ToString();
 
-            Assembly.LoadFrom(fileName);
-
             object[] attributes = Assembly.LoadFrom(fileName).GetCustomAttributes(typeof(SatelliteContractVersionAttribute), false);
 
             if (attributes.Length > 0)
