@@ -19,7 +19,7 @@ namespace NetLibrary
 
             if (attributes.Length > 0)
             {
-                AppDomain.CurrentDomain.SetData("value", (attributes[0] as SatelliteContractVersionAttribute).Version.ToString());
+                AppDomain.CurrentDomain.SetData("value", (attributes[0] as SatelliteContractVersionAttribute).Version);
             }
             else
             {
